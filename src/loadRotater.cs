@@ -20,7 +20,7 @@ public class loadRotater : MonoBehaviour {
 	void loadingprogress()
 	{
 		loadingTxt.text = loadingTxt.text + ".";
-		if (loadingTxt.text.Length > 10) {
+		if (loadingTxt.text.Length > 17) {
 			loadingTxt.text="Loading.";
 		}
 	}
