@@ -77,6 +77,7 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
+			time += Step;
 			if (pending != null)
 			{
 				string name = pending;
@@ -106,7 +107,6 @@ namespace UnityEngine
 				}
 			}
 			foreach (MonoBehaviour s in live) if (Runs(s) && s.started) Call(s, "OnGUI");
-			time += Step;
 		}
 
 		public static void Run(float seconds)
