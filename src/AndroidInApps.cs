@@ -42,7 +42,7 @@ public class AndroidInApps : MonoBehaviour
 		}
 		if(purchase.productId == "com.spy.sniper.shooter.unlocklevels")
 		{
-			PlayerPrefs.SetInt("UnlockedLevels",15);
+			PlayerPrefs.SetInt("TotalLevelsUnlocked",15);
 			PlayerPrefs.SetInt("UnlockedLevels1",15);
 		}
 		if(purchase.productId == "com.spy.sniper.shooter.unlockguns")
@@ -53,7 +53,7 @@ public class AndroidInApps : MonoBehaviour
 		if(purchase.productId == "com.spy.sniper.shooter.unlockgunsandlevels")
 		{
 			PlayerPrefs.SetString("UnlockedGuns","1_1_1_1_1_1");
-			PlayerPrefs.SetInt("UnlockedLevels",15);
+			PlayerPrefs.SetInt("TotalLevelsUnlocked",15);
 			PlayerPrefs.SetInt("UnlockedLevels1",15);
 		}
 
@@ -89,7 +89,7 @@ public class AndroidInApps : MonoBehaviour
 			}
 			if(pc.productId == "com.spy.sniper.shooter.unlocklevels")
 			{
-				PlayerPrefs.SetInt("UnlockedLevels",15);
+				PlayerPrefs.SetInt("TotalLevelsUnlocked",15);
 				PlayerPrefs.SetInt("UnlockedLevels1",15);
 			}
 			if(pc.productId == "com.spy.sniper.shooter.unlockguns")
@@ -100,7 +100,7 @@ public class AndroidInApps : MonoBehaviour
 			if(pc.productId == "com.spy.sniper.shooter.unlockgunsandlevels")
 			{
 				PlayerPrefs.SetString("UnlockedGuns","1_1_1_1_1_1");
-				PlayerPrefs.SetInt("UnlockedLevels",15);
+				PlayerPrefs.SetInt("TotalLevelsUnlocked",15);
 				PlayerPrefs.SetInt("UnlockedLevels1",15);
 			}
 		}

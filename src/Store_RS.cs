@@ -48,6 +48,7 @@ public class Store_RS : MonoBehaviour {
 		}
 		if(Btn_Buy_ProPack.GetScreenRect().Contains(position))
 		{
+			GoogleIAB.queryInventory(new string[] {"com.spy.sniper.shooter.noads", "com.spy.sniper.shooter.unlocklevels", "com.spy.sniper.shooter.unlockguns", "com.spy.sniper.shooter.unlockgunsandlevels"});
 			
 
 			MonoBehaviour.print("Restore Is clicked");

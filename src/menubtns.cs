@@ -1,8 +1,9 @@
 using UnityEngine;
+using Prime31;
 
 /// <summary>
 /// Main menu handlers. Each public method is wired to a UI button and either loads a scene by name
-/// or only logs.
+/// or asks billing or GameConfigs.
 /// </summary>
 public class menubtns : MonoBehaviour {
 
@@ -49,29 +50,36 @@ public void Home()
  
 	
 	/// <summary>
-	/// The handlers from here on only write a log line and change nothing.
+	/// The handlers from here on ask GameConfigs for more games, or billing for the products that
+	/// AndroidInApps grants.
 	/// </summary>
 	public void More() {
 		
 		Debug.Log("more...");
+		GameConfigs.mee.ShowMoreGames();
 	}
 	public void Noads() {
 		Debug.Log("noads...");
+		GoogleIAB.purchaseProduct("com.spy.sniper.shooter.noads");
 	}
 	public void Restore()
 	 {
 		Debug.Log("restore...");
+		GoogleIAB.queryInventory(new string[] {"com.spy.sniper.shooter.noads", "com.spy.sniper.shooter.unlocklevels", "com.spy.sniper.shooter.unlockguns", "com.spy.sniper.shooter.unlockgunsandlevels"});
 	}
 	public void Levels()
  {
 		Debug.Log("levels...");
+		GoogleIAB.purchaseProduct("com.spy.sniper.shooter.unlocklevels");
 	}
 	public void Cars()
  {
 		Debug.Log("trucks...");
+		GoogleIAB.purchaseProduct("com.spy.sniper.shooter.unlockguns");
 	}
 	public void All()
 	{
 		Debug.Log("trucks&levels...");
+		GoogleIAB.purchaseProduct("com.spy.sniper.shooter.unlockgunsandlevels");
 	}
 }
