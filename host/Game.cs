@@ -103,7 +103,7 @@ public static class Game
 			{
 				case null: break;
 				case "wait": Engine.Run(Number(words[1])); break;
-				case "click": Click(words[1]); Engine.Frame(); break;
+				case "click": Click(words[1]); break;
 				case "tap": Engine.Tap(Number(words[1]), Number(words[2])); break;
 				case "hit": LevelTargetmanager.TargetsFinished += 1; break;
 				case "show": Show(); break;
@@ -126,6 +126,7 @@ public static class Game
 			if (method != null)
 			{
 				Engine.Guard(() => method.Invoke(script, null));
+				Engine.Frame();
 				return;
 			}
 		}

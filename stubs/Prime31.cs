@@ -38,7 +38,11 @@ namespace Prime31
 		{
 			Debug.Log("GoogleIAB: purchase of " + sku + " asked");
 			if (owned.Contains(sku)) GoogleIABManager.bought(new GooglePurchase { productId = sku });
-			else GoogleIABManager.refused("not paid: " + sku, 1);
+			else
+			{
+				Debug.Log("GoogleIAB: not paid, refused");
+				GoogleIABManager.refused("not paid: " + sku, 1);
+			}
 		}
 	}
 

@@ -7,7 +7,7 @@ public class StoreTests : GameRun
 	const string NoAds = "com.spy.sniper.shooter.noads", Levels = "com.spy.sniper.shooter.unlocklevels",
 		Guns = "com.spy.sniper.shooter.unlockguns", GunsAndLevels = "com.spy.sniper.shooter.unlockgunsandlevels";
 
-	static string Asked(string sku) => "GoogleIAB: purchase of " + sku + " asked\nGoogleIAB: inventory asked\n";
+	static string Asked(string sku) => "GoogleIAB: purchase of " + sku + " asked\nGoogleIAB: not paid, refused\nGoogleIAB: inventory asked\n";
 
 	[Fact]
 	public void UnpaidPurchasesAreAskedForAndGrantNothing()
