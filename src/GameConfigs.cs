@@ -91,7 +91,7 @@ public class GameConfigs : MonoBehaviour {
 	}
 	public void showOurAd()
 	{
-		if (Application.internetReachability == NetworkReachability.NotReachable || PlayerPrefs.GetInt("NoAdsBuy")==1)
+		if (Application.internetReachability == NetworkReachability.NotReachable || PlayerPrefs.GetInt("NoAdsBuy")==1 || MenuAdValue == null)
 		{
 			return;
 		}

@@ -25,6 +25,7 @@ public class JobTests : GameRun
 		Game.Boot(Path.Combine(Path.GetTempPath(), "no-such-config.xml"), prefs);
 		Assert.Contains("Unity XMl S3 ERROR111: ", Run("wait 2.1"));
 		Assert.Equal("Menu", Engine.Scene);
+		Assert.DoesNotContain("Exception", Run("click showOurAd"));
 	}
 
 	[Fact]
