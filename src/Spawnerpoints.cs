@@ -76,101 +76,101 @@ public class Spawnerpoints : MonoBehaviour {
 			one.transform.position = spawnPoint3.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 4) {
-			Level4.gameObject.SetActive(true);
+			Level4.SetActive(true);
 			Level4dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint4.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 5) {
-			Level5.gameObject.SetActive(true);
+			Level5.SetActive(true);
 			Level5dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint5.transform.position;
 		}
 		if (PlayerPrefs.GetInt ("CurrentLevel") == 6) {
-			Level6.gameObject.SetActive(true);
+			Level6.SetActive(true);
 			Level6dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint6.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 7) {
-			Level7.gameObject.SetActive(true);
+			Level7.SetActive(true);
 			Level7dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint7.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 8) {
-			Level8.gameObject.SetActive(true);
+			Level8.SetActive(true);
 			Level8dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint8.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 9) {
-			Level9.gameObject.SetActive(true);
+			Level9.SetActive(true);
 			Level9dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint9.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 10) {
-			Level10.gameObject.SetActive(true);
+			Level10.SetActive(true);
 			Level10dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint10.transform.position;
 		}
 		if (PlayerPrefs.GetInt ("CurrentLevel") == 11) {
-			Level11.gameObject.SetActive(true);
+			Level11.SetActive(true);
 			Level11dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint11.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 12) {
-			Level12.gameObject.SetActive(true);
+			Level12.SetActive(true);
 			Level12dustbins.SetActive(true);
 			one.transform.position = spawnPoint12.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 13) {
-			Level13.gameObject.SetActive(true);
+			Level13.SetActive(true);
 			Level13dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint13.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 14) {
-			Level14.gameObject.SetActive(true);
+			Level14.SetActive(true);
 			Level14dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint14.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 15) {
-			Level15.gameObject.SetActive(true);
+			Level15.SetActive(true);
 			Level15dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint15.transform.position;
 		}if (PlayerPrefs.GetInt ("CurrentLevel") == 16) {
-			Level16.gameObject.SetActive(true);
+			Level16.SetActive(true);
 			Level16dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint16.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 17) {
-			Level17.gameObject.SetActive(true);
+			Level17.SetActive(true);
 			Level17dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint17.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 18) {
-			Level18.gameObject.SetActive(true);
+			Level18.SetActive(true);
 			Level18dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint18.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 19) {
-			Level19.gameObject.SetActive(true);
+			Level19.SetActive(true);
 			Level19dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint19.transform.position;
 		}
 		else if (PlayerPrefs.GetInt ("CurrentLevel") == 20) {
-			Level20.gameObject.SetActive(true);
+			Level20.SetActive(true);
 			Level20dustbins.SetActive(true);
 			
 			one.transform.position = spawnPoint20.transform.position;
