@@ -23,20 +23,20 @@ public class Store_RS : MonoBehaviour {
 	}
 	void MovementControl(Vector2 position){
 		if(Btn_Buy_NoAds.GetScreenRect().Contains(position)){
-			MonoBehaviour.print("Btn_Buy_NoAdds Is clicked");
+			print("Btn_Buy_NoAdds Is clicked");
 			GoogleIAB.purchaseProduct("com.spy.sniper.shooter.noads");
 
 		}
 		if(Btn_Buy_MiniPack.GetScreenRect().Contains(position))
 		{
 			GoogleIAB.purchaseProduct("com.spy.sniper.shooter.unlockguns");
-			MonoBehaviour.print("unlock guns Is clicked");
+			print("unlock guns Is clicked");
 		}
 		if(Btn_Buy_ThemsPack.GetScreenRect().Contains(position))
 		{
 		
 			GoogleIAB.purchaseProduct("com.spy.sniper.shooter.unlocklevels");
-			MonoBehaviour.print("unlock Levels Is clicked");
+			print("unlock Levels Is clicked");
 			
 		}
 		if(Btn_Buy_BoosterPack.GetScreenRect().Contains(position))
@@ -44,14 +44,14 @@ public class Store_RS : MonoBehaviour {
 		
 			GoogleIAB.purchaseProduct("com.spy.sniper.shooter.unlockgunsandlevels");
 
-			MonoBehaviour.print("unlock gns and levels clicked");
+			print("unlock gns and levels clicked");
 		}
 		if(Btn_Buy_ProPack.GetScreenRect().Contains(position))
 		{
 			GoogleIAB.queryInventory(new string[] {"com.spy.sniper.shooter.noads", "com.spy.sniper.shooter.unlocklevels", "com.spy.sniper.shooter.unlockguns", "com.spy.sniper.shooter.unlockgunsandlevels"});
 			
 
-			MonoBehaviour.print("Restore Is clicked");
+			print("Restore Is clicked");
 		}
 	}
 
