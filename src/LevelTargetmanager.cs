@@ -62,10 +62,10 @@ public class LevelTargetmanager : MonoBehaviour
 		{
 		Debug.Log ("1St target");
 		int CurrLevel = PlayerPrefs.GetInt("CurrentLevel");
-		int MAxLevel = PlayerPrefs.GetInt("TotalLevelsUnlocked");
+		int MaxLevel = PlayerPrefs.GetInt("TotalLevelsUnlocked");
 		Debug.Log ("-------current level=" + CurrLevel);
-		Debug.Log ("-------Unlocked Levels=" + MAxLevel);
-		if (CurrLevel>= MAxLevel)
+		Debug.Log ("-------Unlocked Levels=" + MaxLevel);
+		if (CurrLevel>= MaxLevel)
 		{
 			PlayerPrefs.SetInt ("TotalLevelsUnlocked", CurrLevel + 1);
 		}
@@ -76,7 +76,6 @@ public class LevelTargetmanager : MonoBehaviour
 		}
 	void OnGUI()
 	{
-		string numbertext = TargetsFinished.ToString() + "/" + LevelTarget.ToString();
-		CounterText.text = numbertext.ToString();
+		CounterText.text = TargetsFinished.ToString() + "/" + LevelTarget.ToString();
 	}
 }
